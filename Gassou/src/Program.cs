@@ -29,7 +29,7 @@ namespace Gassou
             }
             catch (Exception err)
             {
-                string strMess = err.Message.ToString();
+                string strMess = err.Message;
                 strMess = strMess + "  " + path;
 
                 // Only a failure to start is logged; the launcher never waits for or checks the

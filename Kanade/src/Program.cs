@@ -19,13 +19,13 @@ namespace Kanade
                 strAssDir = strAssDir.Substring(0, strAssDir.LastIndexOf("\\"));
                 strAssPath = strAssDir + "\\LetsMoveV6.exe";
 
-                System.Diagnostics.Process p = System.Diagnostics.Process.Start(strAssPath, "kanade");
+                System.Diagnostics.Process.Start(strAssPath, "kanade");
             }
             catch (Exception e)
             {
                 // strAssPath stays empty if the failure came before it was set, so the log line
                 // then carries only the message.
-                string strErr = e.Message.ToString();
+                string strErr = e.Message;
                 strErr = strErr + "  " + strAssPath;
                 Program.CSError(strErr);
             }
@@ -68,10 +68,9 @@ namespace Kanade
                     writer.Close();
                 }
             }
-            catch (System.Exception e)
+            catch (System.Exception)
             {
                 // A failure to write the log is caught here and goes nowhere.
-                string strErr = e.Message.ToString();
             }
         }
     }
