@@ -78,7 +78,7 @@ public class ProgramTests
     public void Form1ShowsModeLicenceAndSchoolKey()
     {
         Form1 f = new Form1(1);
-        f.VersinMess();
+        f.VersionMess();
         f.SetHonban(2, new DateTime(2030, 1, 2));
         Assert.Contains("ストーリーモード", f.Text);
         Assert.Contains("ストーリーモード 期限：2030/01/02", f.JkLabel.Text);

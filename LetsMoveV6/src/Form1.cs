@@ -11,14 +11,14 @@ namespace LetsMoveV6
     {
         // 0:LetsMoveV6 1:ストーリーモード 2:かなでてみよう！V6
         private static readonly string[] Names = { "LetsMoveV6", "LetsMoveV6 ストーリーモード", "かなでてみよう！V6" };
-        private int versin;
+        private int version;
 
         public bool IsSchool { get; set; }
         public Label JkLabel = new Label();
 
-        public Form1(int versin)
+        public Form1(int version)
         {
-            this.versin = versin;
+            this.version = version;
             JkLabel.AutoSize = true;
             Controls.Add(JkLabel);
         }
@@ -26,18 +26,18 @@ namespace LetsMoveV6
         /// <summary>
         /// JkLabel表記，Titleタイトル表記
         /// </summary>
-        public void VersinMess()
+        public void VersionMess()
         {
-            Text = Names[versin];
-            JkLabel.Text = Names[versin];
+            Text = Names[version];
+            JkLabel.Text = Names[version];
         }
 
         /// <summary>
         /// モードセット（1:期限なし 2:期限付き）
         /// </summary>
-        public void SetHonban(int frag, DateTime endT)
+        public void SetHonban(int flag, DateTime endT)
         {
-            if (frag == 2)
+            if (flag == 2)
             {
                 JkLabel.Text += " 期限：" + endT.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
             }

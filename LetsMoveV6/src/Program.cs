@@ -31,26 +31,26 @@ namespace LetsMoveV6
 
             #region アクセスパスを決める
             string mess = "V8";
-            int versin = 0;
+            int version = 0;
             string kind ="";
 
             // 引数チェック
             string[] args = Environment.GetCommandLineArgs();
-            // Only exactly one argument is examined; otherwise versin stays 0.
+            // Only exactly one argument is examined; otherwise version stays 0.
             if (args.Length == 2)
             {
                 kind = args[1] ;
                 if (kind == "story")
                 {
-                    versin = 1;
+                    version = 1;
                 }
                 else if (kind == "kanade" || kind == "gassou")
                 {
                     CheckPass ck = new CheckPass();
-                    int frag = ck.IsOk();
+                    int flag = ck.IsOk();
                     // Only results 1 and 2 let startup go on; any other value ends the application
                     // silently, before the companion is launched.
-                    if (frag != 1 && frag != 2)
+                    if (flag != 1 && flag != 2)
                     {
                         Application.Exit();
                         return;
@@ -73,7 +73,7 @@ namespace LetsMoveV6
             #endregion
 
             // アプリ起動
-            Form1 f = new Form1(versin);
+            Form1 f = new Form1(version);
             bool isSchool = false;
             f.IsSchool = isSchool;
             if (!isSchool)
@@ -81,17 +81,17 @@ namespace LetsMoveV6
                 #region 通常モード
                 // 期限・ライセンスチェック
                 CheckPass ck = new CheckPass();
-                int frag = ck.IsOk();
-                if (frag != 1 && frag != 2)
+                int flag = ck.IsOk();
+                if (flag != 1 && flag != 2)
                 {
                     Application.Exit();
                     return;
                 }
 
                 // JkLabel表記，Titleタイトル表記
-                f.VersinMess();
+                f.VersionMess();
 
-                if (versin == 2)
+                if (version == 2)
                 {
                     // 表示
                     SplashKanade sp = new SplashKanade();
@@ -109,13 +109,13 @@ namespace LetsMoveV6
                 }
 
                 // モードセット
-                f.SetHonban(frag, ck.EndT);
+                f.SetHonban(flag, ck.EndT);
                 #endregion
             }
             else
             {
                 #region スクールモード
-                if (versin == 2)
+                if (version == 2)
                 {
                     // 表示
                     SplashKanade sp = new SplashKanade();
